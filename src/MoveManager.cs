@@ -48,8 +48,8 @@ public class MoveManager : MonoBehaviour
     public int Back2_In;
     public int kaidan_In;
     public int[] Sumi_in = new int[7];
-    public GameObject[] KabeDenki_Go = new GameObject[4];
-    public GameObject[] KabeDenkiHiki_Go = new GameObject[7];
+    public GameObject[] KabeDenki_Go = new GameObject[7];
+    public GameObject[] KabeDenkiHiki_Go = new GameObject[4];
     public GameObject[] PTourou_Go = new GameObject[6];
     public GameObject[] PTourouHiki_Go = new GameObject[6];
     public GameObject[] PSTourouHiki_Go = new GameObject[6];
