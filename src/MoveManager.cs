@@ -1269,7 +1269,6 @@ public class MoveManager : MonoBehaviour
                 return;
             }
         }
-        // The EN branches leave Back2_In as it is, unlike the lock branches above.
         if (wallNo == "EN" && Back2_In == 0)
         {
             wallNo = "WALL_FRONT";
@@ -1277,6 +1276,7 @@ public class MoveManager : MonoBehaviour
         else if (wallNo == "EN" && Back2_In == 1)
         {
             wallNo = "WALL_RIGHT";
+            Back2_In = 0;
         }
         else {
             if (wallNo == "SEIZAPASS" || wallNo == "SEIZAPASSOPEN")

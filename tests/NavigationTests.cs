@@ -86,6 +86,23 @@ public class NavigationTests
     }
 
     [Fact]
+    public void BackFromEnEnteredFromTheRightClearsTheWallItCameFrom()
+    {
+        Play play = Play.Fresh();
+        play.moves.PushButtonLeft();
+        play.moves.AAABack2();
+        play.moves.AEn();
+        play.moves.PushButtonBack();
+        Assert.Equal(WallRight, play.View);
+        play.moves.PushButtonRight();
+        play.moves.PushButtonRight();
+        play.moves.PushButtonRight();
+        play.moves.AMonpass();
+        play.moves.PushButtonBack();
+        Assert.Equal(WallFront, play.View);
+    }
+
+    [Fact]
     public void BackStepsOutOfNestedViewsOneLevelAtATime()
     {
         Play play = Play.Fresh();
