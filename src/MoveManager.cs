@@ -2783,7 +2783,7 @@ public class MoveManager : MonoBehaviour
 
     /// <summary>
     /// Cycles the book page forward through sprites 0, 1, 2, 3 and back to 0. AAPush_Book1_2 steps
-    /// backward but stops at 0 by going to 1. A sprite outside 0 to 3 matches nothing, and only the
+    /// backward, 3, 2, 1, 0 and back to 3. A sprite outside 0 to 3 matches nothing, and only the
     /// sound plays. ASutoBook resets the page to 0.
     /// </summary>
     public void AAPush_Book1_1()
@@ -2812,7 +2812,7 @@ public class MoveManager : MonoBehaviour
     {
         if (Book1_Go.GetComponent<Image>().sprite == Book1_Sp[0])
         {
-            Book1_Go.GetComponent<Image>().sprite = Book1_Sp[1];
+            Book1_Go.GetComponent<Image>().sprite = Book1_Sp[3];
         }
         else if (Book1_Go.GetComponent<Image>().sprite == Book1_Sp[1])
         {
