@@ -89,17 +89,22 @@ public static class Program
             }
             else
             {
-                // Presses the button as a Unity Button's OnClick does: on whichever script has it.
+                // Presses the button as a Unity Button's OnClick does: on each script that has it, in the
+                // scene's order (All, the reset, is on both managers), then one frame runs.
                 object[] arguments = words.Skip(1).Select(word => (object)int.Parse(word)).ToArray();
-                var button = scripts
+                var buttons = scripts
                     .Select(script => (script, method: script.GetType().GetMethod(words[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)))
-                    .FirstOrDefault(pair => pair.method != null && pair.method.GetParameters().Length == arguments.Length);
-                if (button.method == null)
+                    .Where(pair => pair.method != null && pair.method.GetParameters().Length == arguments.Length)
+                    .ToList();
+                if (buttons.Count == 0)
                 {
                     Console.WriteLine("no button named " + line.Trim());
                     continue;
                 }
-                button.method.Invoke(button.script, BindingFlags.DoNotWrapExceptions, null, arguments, null);
+                foreach (var button in buttons)
+                {
+                    button.method.Invoke(button.script, BindingFlags.DoNotWrapExceptions, null, arguments, null);
+                }
                 PlayerLoop.Frame();
             }
             PrintChanges(before);
