@@ -381,7 +381,7 @@ public class ItemManager : MonoBehaviour
     void Start()
     {
         int o = PlayerPrefs.GetInt("KEY_HAVEITEM1", 0);
-        if (o == 1) { haveItem1 = 1; }
+        if (o == 1 || o == 2) { haveItem1 = o; }
         int f = PlayerPrefs.GetInt("KEY_HAVEITEM2", 0);
         if (f == 1) { haveItem2 = 1; }
         int y = PlayerPrefs.GetInt("KEY_HAVEITEM3", 0);

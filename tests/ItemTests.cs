@@ -232,6 +232,12 @@ public class ItemTests
         Assert.Equal(1, play.moves.t1open);
         Assert.True(play.moves.t1open_Go.activeSelf);
 
+        // Item 1's second state, set by another script, is kept too.
+        play.items.haveItem1 = 2;
+        play.items.Save();
+        play = new Play().Frame();
+        Assert.Equal(2, play.items.haveItem1);
+
         play.items.All();
         play.moves.All();
         play.Frame();
