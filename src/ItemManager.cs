@@ -2427,7 +2427,7 @@ public class ItemManager : MonoBehaviour
         {
             About_Item.GetComponent<Image>().sprite = about_Item[38];
         }
-        else if (About_Item.GetComponent<Image>().sprite == about_Item[38] && (haveItem15 == 0 || (item_Flame_Set != 5 && item_Flame_Set != 2)))
+        else if (About_Item.GetComponent<Image>().sprite == about_Item[38] && ((haveItem15 == 0 && item_Flame_Set == 5) || (haveItem22 == 0 && item_Flame_Set == 2) || (item_Flame_Set != 5 && item_Flame_Set != 2)))
         {
             About_Item.GetComponent<Image>().sprite = about_Item[3];
         }
