@@ -1970,7 +1970,7 @@ public class MoveManager : MonoBehaviour
         {
             ring_In = 1;
         }
-        audioSource = base.gameObject.GetComponent<AudioSource>();
+        audioSource = gameObject.GetComponent<AudioSource>();
         // The manager objects are looked up by name, replacing anything assigned in the Inspector.
         // These names must match the scene.
         conect = GameObject.Find("SikakeManager");
