@@ -380,142 +380,142 @@ public class ItemManager : MonoBehaviour
     //セーブデータ取得
     void Start()
     {
-        int o = PlayerPrefs.GetInt("KEY_HAVEITEM1", 0);
-        if (o == 1 || o == 2) { haveItem1 = o; }
-        int f = PlayerPrefs.GetInt("KEY_HAVEITEM2", 0);
-        if (f == 1) { haveItem2 = 1; }
-        int y = PlayerPrefs.GetInt("KEY_HAVEITEM3", 0);
-        if (y == 1) { haveItem3 = 1; }
-        int e = PlayerPrefs.GetInt("KEY_HAVEITEM4", 0);
-        if (e == 1) { haveItem4 = 1; }
-        int j = PlayerPrefs.GetInt("KEY_HAVEITEM5", 0);
-        if (j == 1) { haveItem5 = 1; }
-        int k = PlayerPrefs.GetInt("KEY_HAVEITEM6", 0);
-        if (k == 1) { haveItem6 = 1; }
-        int l = PlayerPrefs.GetInt("KEY_HAVEITEM7", 0);
-        if (l == 1) { haveItem7 = 1; }
-        int m = PlayerPrefs.GetInt("KEY_HAVEITEM8", 0);
-        if (m == 1) { haveItem8 = 1; }
-        int n = PlayerPrefs.GetInt("KEY_HAVEITEM9", 0);
-        if (n == 1) { haveItem9 = 1; }
-        int g = PlayerPrefs.GetInt("KEY_HAVEITEM10", 0);
-        if (g == 1) { haveItem10 = 1; }
-        int q = PlayerPrefs.GetInt("KEY_HAVEITEM11", 0);
-        if (q == 1) { haveItem11 = 1; }
-        int u = PlayerPrefs.GetInt("KEY_HAVEITEM12", 0);
-        if (u == 1) { haveItem12 = 1; }
-        int i = PlayerPrefs.GetInt("KEY_HAVEITEM13", 0);
-        if (i == 1) { haveItem13 = 1; }
-        int r = PlayerPrefs.GetInt("KEY_HAVEITEM14", 0);
-        if (r == 1) { haveItem14 = 1; }
-        int t = PlayerPrefs.GetInt("KEY_HAVEITEM15", 0);
-        if (t == 1) { haveItem15 = 1; }
-        int z = PlayerPrefs.GetInt("KEY_HAVEITEM16", 0);
-        if (z == 1) { haveItem16 = 1; }
-        int x = PlayerPrefs.GetInt("KEY_HAVEITEM17", 0);
-        if (x == 1) { haveItem17 = 1; }
-        int c = PlayerPrefs.GetInt("KEY_HAVEITEM18", 0);
-        if (c == 1) { haveItem18 = 1; }
-        int b = PlayerPrefs.GetInt("KEY_HAVEITEM19", 0);
-        if (b == 1) { haveItem19 = 1; }
-        int v = PlayerPrefs.GetInt("KEY_HAVEITEM20", 0);
-        if (v == 1) { haveItem20 = 1; }
-        int w = PlayerPrefs.GetInt("KEY_HAVEITEM21", 0);
-        if (w == 1) { haveItem21 = 1; }
-        int p = PlayerPrefs.GetInt("KEY_HAVEITEM22", 0);
-        if (p == 1) { haveItem22 = 1; }
-        int s = PlayerPrefs.GetInt("KEY_HAVEITEM23", 0);
-        if (s == 1) { haveItem23 = 1; }
-        int a = PlayerPrefs.GetInt("KEY_HAVEITEM24", 0);
-        if (a == 1) { haveItem24 = 1; }
-        int h = PlayerPrefs.GetInt("KEY_HAVEITEM25", 0);
-        if (h == 1) { haveItem25 = 1; }
-        int d = PlayerPrefs.GetInt("KEY_HAVEITEM26", 0);
-        if (d == 1) { haveItem26 = 1; }
-        int ii = PlayerPrefs.GetInt("KEY_HAVEITEM27", 0);
-        if (ii == 1) { haveItem27 = 1; }
-        int jj = PlayerPrefs.GetInt("KEY_HAVEITEM28", 0);
-        if (jj == 1) { haveItem28 = 1; }
-        int kk = PlayerPrefs.GetInt("KEY_HAVEITEM29", 0);
-        if (kk == 1) { haveItem29 = 1; }
-        int ll = PlayerPrefs.GetInt("KEY_HAVEITEM30", 0);
-        if (ll == 1) { haveItem30 = 1; }
-        int qq = PlayerPrefs.GetInt("KEY_TANAOPEN", 0);
-        if (qq == 1) { tanaopen_In = 1; }
-        int ww = PlayerPrefs.GetInt("KEY_TANAOPEN2", 0);
-        if (ww == 1) { tanaopen2_In = 1; }
-        int ee = PlayerPrefs.GetInt("KEY_KEY", 0);
-        if (ee == 1) { key_In = 1; }
-        int rr = PlayerPrefs.GetInt("KEY_KEY2", 0);
-        if (rr == 1) { key2_In = 1; }
-        int tt = PlayerPrefs.GetInt("KEY_FIRE", 0);
-        if (tt == 1) { fire_In = 1; }
-        int yy = PlayerPrefs.GetInt("KEY_FIRE2", 0);
-        if (yy == 1) { fire2_In = 1; }
-        int uu = PlayerPrefs.GetInt("KEY_WATER", 0);
-        if (uu == 1) { water_In = 1; }
-        int ii2 = PlayerPrefs.GetInt("KEY_WATER2", 0);
-        if (ii2 == 1) { water2_In = 1; }
-        int oo = PlayerPrefs.GetInt("KEY_YOGORE", 0);
-        if (oo == 1) { yogore_In = 1; }
-        int pp = PlayerPrefs.GetInt("KEY_TOTTE", 0);
-        if (pp == 1) { totte_In = 1; }
-        int aa = PlayerPrefs.GetInt("KEY_TOTTE2", 0);
-        if (aa == 1) { totte2_In = 1; }
-        int ss = PlayerPrefs.GetInt("KEY_CANDLE", 0);
-        if (ss == 1) { candle_In = 1; }
-        int dd = PlayerPrefs.GetInt("KEY_TAMA", 0);
-        if (dd == 1) { tama_In = 1; }
-        int ff = PlayerPrefs.GetInt("KEY_TAMA2", 0);
-        if (ff == 1) { tama2_In = 1; }
-        int gg = PlayerPrefs.GetInt("KEY_TAMA3", 0);
-        if (gg == 1) { tama3_In = 1; }
-        int hh = PlayerPrefs.GetInt("KEY_PANEL1", 0);
-        if (hh == 1) { panel1_In = 1; }
-        int jj2 = PlayerPrefs.GetInt("KEY_PANEL2", 0);
-        if (jj2 == 1) { panel2_In = 1; }
-        int kk2 = PlayerPrefs.GetInt("KEY_PANEL3", 0);
-        if (kk2 == 1) { panel3_In = 1; }
-        int ll2 = PlayerPrefs.GetInt("KEY_PANEL2_1", 0);
-        if (ll2 == 1) { panel2_1_In = 1; }
-        int zz = PlayerPrefs.GetInt("KEY_PANEL2_2", 0);
-        if (zz == 1) { panel2_2_In = 1; }
-        int xx = PlayerPrefs.GetInt("KEY_PANEL2_3", 0);
-        if (xx == 1) { panel2_3_In = 1; }
-        int cc = PlayerPrefs.GetInt("KEY_RAKUGAKI", 0);
-        if (cc == 1) { rakugaki_In = 1; }
-        int vv = PlayerPrefs.GetInt("KEY_NEZI", 0);
-        if (vv == 1) { nezi_In = 1; }
-        int bb = PlayerPrefs.GetInt("KEY_NEZI2", 0);
-        if (bb == 1) { nezi2_In = 1; }
-        int nn = PlayerPrefs.GetInt("KEY_WINE", 0);
-        if (nn == 1) { wine_In = 1; }
-        int mm = PlayerPrefs.GetInt("KEY_PENTI", 0);
-        if (mm == 1) { penti_In = 1; }
-        int lk = PlayerPrefs.GetInt("KEY_KAMI", 0);
-        if (lk == 1) { kami_In = 1; }
-        int jm = PlayerPrefs.GetInt("KEY_PLANT1", 0);
-        if (jm == 1) { Plant1_In = 1; }
-        int hn = PlayerPrefs.GetInt("KEY_PLANT2", 0);
-        if (hn == 1) { Plant2_In = 1; }
-        int gb = PlayerPrefs.GetInt("KEY_PLANT3", 0);
-        if (gb == 1) { Plant3_In = 1; }
-        int fv = PlayerPrefs.GetInt("KEY_PLANT4", 0);
-        if (fv == 1) { Plant4_In = 1; }
-        int dc = PlayerPrefs.GetInt("KEY_HOSI", 0);
-        if (dc == 1) { Hosi_In = 1; }
-        int sx = PlayerPrefs.GetInt("KEY_TUTI", 0);
-        if (sx == 1) { tuti_In = 1; }
-        int az = PlayerPrefs.GetInt("KEY_TUKIPANEL", 0);
-        if (az == 1) { tukipanel_In = 1; }
-        int qa = PlayerPrefs.GetInt("KEY_YUNA", 0);
-        if (qa == 1) { yuna_In = 1; }
-        int ws = PlayerPrefs.GetInt("KEY_HUKU", 0);
-        if (ws == 1) { huku_In = 1; }
-        int es = PlayerPrefs.GetInt("KEY_HIBI", 0);
-        if (es == 1) { hibi_In = 1; }
-        int rs = PlayerPrefs.GetInt("KEY_TURUHASI", 0);
-        if (rs == 1) { turuhasi_In = 1; }
+        int KeyHaveItem1 = PlayerPrefs.GetInt("KEY_HAVEITEM1", 0);
+        if (KeyHaveItem1 == 1 || KeyHaveItem1 == 2) { haveItem1 = KeyHaveItem1; }
+        int KeyHaveItem2 = PlayerPrefs.GetInt("KEY_HAVEITEM2", 0);
+        if (KeyHaveItem2 == 1) { haveItem2 = 1; }
+        int KeyHaveItem3 = PlayerPrefs.GetInt("KEY_HAVEITEM3", 0);
+        if (KeyHaveItem3 == 1) { haveItem3 = 1; }
+        int KeyHaveItem4 = PlayerPrefs.GetInt("KEY_HAVEITEM4", 0);
+        if (KeyHaveItem4 == 1) { haveItem4 = 1; }
+        int KeyHaveItem5 = PlayerPrefs.GetInt("KEY_HAVEITEM5", 0);
+        if (KeyHaveItem5 == 1) { haveItem5 = 1; }
+        int KeyHaveItem6 = PlayerPrefs.GetInt("KEY_HAVEITEM6", 0);
+        if (KeyHaveItem6 == 1) { haveItem6 = 1; }
+        int KeyHaveItem7 = PlayerPrefs.GetInt("KEY_HAVEITEM7", 0);
+        if (KeyHaveItem7 == 1) { haveItem7 = 1; }
+        int KeyHaveItem8 = PlayerPrefs.GetInt("KEY_HAVEITEM8", 0);
+        if (KeyHaveItem8 == 1) { haveItem8 = 1; }
+        int KeyHaveItem9 = PlayerPrefs.GetInt("KEY_HAVEITEM9", 0);
+        if (KeyHaveItem9 == 1) { haveItem9 = 1; }
+        int KeyHaveItem10 = PlayerPrefs.GetInt("KEY_HAVEITEM10", 0);
+        if (KeyHaveItem10 == 1) { haveItem10 = 1; }
+        int KeyHaveItem11 = PlayerPrefs.GetInt("KEY_HAVEITEM11", 0);
+        if (KeyHaveItem11 == 1) { haveItem11 = 1; }
+        int KeyHaveItem12 = PlayerPrefs.GetInt("KEY_HAVEITEM12", 0);
+        if (KeyHaveItem12 == 1) { haveItem12 = 1; }
+        int KeyHaveItem13 = PlayerPrefs.GetInt("KEY_HAVEITEM13", 0);
+        if (KeyHaveItem13 == 1) { haveItem13 = 1; }
+        int KeyHaveItem14 = PlayerPrefs.GetInt("KEY_HAVEITEM14", 0);
+        if (KeyHaveItem14 == 1) { haveItem14 = 1; }
+        int KeyHaveItem15 = PlayerPrefs.GetInt("KEY_HAVEITEM15", 0);
+        if (KeyHaveItem15 == 1) { haveItem15 = 1; }
+        int KeyHaveItem16 = PlayerPrefs.GetInt("KEY_HAVEITEM16", 0);
+        if (KeyHaveItem16 == 1) { haveItem16 = 1; }
+        int KeyHaveItem17 = PlayerPrefs.GetInt("KEY_HAVEITEM17", 0);
+        if (KeyHaveItem17 == 1) { haveItem17 = 1; }
+        int KeyHaveItem18 = PlayerPrefs.GetInt("KEY_HAVEITEM18", 0);
+        if (KeyHaveItem18 == 1) { haveItem18 = 1; }
+        int KeyHaveItem19 = PlayerPrefs.GetInt("KEY_HAVEITEM19", 0);
+        if (KeyHaveItem19 == 1) { haveItem19 = 1; }
+        int KeyHaveItem20 = PlayerPrefs.GetInt("KEY_HAVEITEM20", 0);
+        if (KeyHaveItem20 == 1) { haveItem20 = 1; }
+        int KeyHaveItem21 = PlayerPrefs.GetInt("KEY_HAVEITEM21", 0);
+        if (KeyHaveItem21 == 1) { haveItem21 = 1; }
+        int KeyHaveItem22 = PlayerPrefs.GetInt("KEY_HAVEITEM22", 0);
+        if (KeyHaveItem22 == 1) { haveItem22 = 1; }
+        int KeyHaveItem23 = PlayerPrefs.GetInt("KEY_HAVEITEM23", 0);
+        if (KeyHaveItem23 == 1) { haveItem23 = 1; }
+        int KeyHaveItem24 = PlayerPrefs.GetInt("KEY_HAVEITEM24", 0);
+        if (KeyHaveItem24 == 1) { haveItem24 = 1; }
+        int KeyHaveItem25 = PlayerPrefs.GetInt("KEY_HAVEITEM25", 0);
+        if (KeyHaveItem25 == 1) { haveItem25 = 1; }
+        int KeyHaveItem26 = PlayerPrefs.GetInt("KEY_HAVEITEM26", 0);
+        if (KeyHaveItem26 == 1) { haveItem26 = 1; }
+        int KeyHaveItem27 = PlayerPrefs.GetInt("KEY_HAVEITEM27", 0);
+        if (KeyHaveItem27 == 1) { haveItem27 = 1; }
+        int KeyHaveItem28 = PlayerPrefs.GetInt("KEY_HAVEITEM28", 0);
+        if (KeyHaveItem28 == 1) { haveItem28 = 1; }
+        int KeyHaveItem29 = PlayerPrefs.GetInt("KEY_HAVEITEM29", 0);
+        if (KeyHaveItem29 == 1) { haveItem29 = 1; }
+        int KeyHaveItem30 = PlayerPrefs.GetInt("KEY_HAVEITEM30", 0);
+        if (KeyHaveItem30 == 1) { haveItem30 = 1; }
+        int KeyTanaopen = PlayerPrefs.GetInt("KEY_TANAOPEN", 0);
+        if (KeyTanaopen == 1) { tanaopen_In = 1; }
+        int KeyTanaopen2 = PlayerPrefs.GetInt("KEY_TANAOPEN2", 0);
+        if (KeyTanaopen2 == 1) { tanaopen2_In = 1; }
+        int KeyKey = PlayerPrefs.GetInt("KEY_KEY", 0);
+        if (KeyKey == 1) { key_In = 1; }
+        int KeyKey2 = PlayerPrefs.GetInt("KEY_KEY2", 0);
+        if (KeyKey2 == 1) { key2_In = 1; }
+        int KeyFire = PlayerPrefs.GetInt("KEY_FIRE", 0);
+        if (KeyFire == 1) { fire_In = 1; }
+        int KeyFire2 = PlayerPrefs.GetInt("KEY_FIRE2", 0);
+        if (KeyFire2 == 1) { fire2_In = 1; }
+        int KeyWater = PlayerPrefs.GetInt("KEY_WATER", 0);
+        if (KeyWater == 1) { water_In = 1; }
+        int KeyWater2 = PlayerPrefs.GetInt("KEY_WATER2", 0);
+        if (KeyWater2 == 1) { water2_In = 1; }
+        int KeyYogore = PlayerPrefs.GetInt("KEY_YOGORE", 0);
+        if (KeyYogore == 1) { yogore_In = 1; }
+        int KeyTotte = PlayerPrefs.GetInt("KEY_TOTTE", 0);
+        if (KeyTotte == 1) { totte_In = 1; }
+        int KeyTotte2 = PlayerPrefs.GetInt("KEY_TOTTE2", 0);
+        if (KeyTotte2 == 1) { totte2_In = 1; }
+        int KeyCandle = PlayerPrefs.GetInt("KEY_CANDLE", 0);
+        if (KeyCandle == 1) { candle_In = 1; }
+        int KeyTama = PlayerPrefs.GetInt("KEY_TAMA", 0);
+        if (KeyTama == 1) { tama_In = 1; }
+        int KeyTama2 = PlayerPrefs.GetInt("KEY_TAMA2", 0);
+        if (KeyTama2 == 1) { tama2_In = 1; }
+        int KeyTama3 = PlayerPrefs.GetInt("KEY_TAMA3", 0);
+        if (KeyTama3 == 1) { tama3_In = 1; }
+        int KeyPanel1 = PlayerPrefs.GetInt("KEY_PANEL1", 0);
+        if (KeyPanel1 == 1) { panel1_In = 1; }
+        int KeyPanel2 = PlayerPrefs.GetInt("KEY_PANEL2", 0);
+        if (KeyPanel2 == 1) { panel2_In = 1; }
+        int KeyPanel3 = PlayerPrefs.GetInt("KEY_PANEL3", 0);
+        if (KeyPanel3 == 1) { panel3_In = 1; }
+        int KeyPanel2_1 = PlayerPrefs.GetInt("KEY_PANEL2_1", 0);
+        if (KeyPanel2_1 == 1) { panel2_1_In = 1; }
+        int KeyPanel2_2 = PlayerPrefs.GetInt("KEY_PANEL2_2", 0);
+        if (KeyPanel2_2 == 1) { panel2_2_In = 1; }
+        int KeyPanel2_3 = PlayerPrefs.GetInt("KEY_PANEL2_3", 0);
+        if (KeyPanel2_3 == 1) { panel2_3_In = 1; }
+        int KeyRakugaki = PlayerPrefs.GetInt("KEY_RAKUGAKI", 0);
+        if (KeyRakugaki == 1) { rakugaki_In = 1; }
+        int KeyNezi = PlayerPrefs.GetInt("KEY_NEZI", 0);
+        if (KeyNezi == 1) { nezi_In = 1; }
+        int KeyNezi2 = PlayerPrefs.GetInt("KEY_NEZI2", 0);
+        if (KeyNezi2 == 1) { nezi2_In = 1; }
+        int KeyWine = PlayerPrefs.GetInt("KEY_WINE", 0);
+        if (KeyWine == 1) { wine_In = 1; }
+        int KeyPenti = PlayerPrefs.GetInt("KEY_PENTI", 0);
+        if (KeyPenti == 1) { penti_In = 1; }
+        int KeyKami = PlayerPrefs.GetInt("KEY_KAMI", 0);
+        if (KeyKami == 1) { kami_In = 1; }
+        int KeyPlant1 = PlayerPrefs.GetInt("KEY_PLANT1", 0);
+        if (KeyPlant1 == 1) { Plant1_In = 1; }
+        int KeyPlant2 = PlayerPrefs.GetInt("KEY_PLANT2", 0);
+        if (KeyPlant2 == 1) { Plant2_In = 1; }
+        int KeyPlant3 = PlayerPrefs.GetInt("KEY_PLANT3", 0);
+        if (KeyPlant3 == 1) { Plant3_In = 1; }
+        int KeyPlant4 = PlayerPrefs.GetInt("KEY_PLANT4", 0);
+        if (KeyPlant4 == 1) { Plant4_In = 1; }
+        int KeyHosi = PlayerPrefs.GetInt("KEY_HOSI", 0);
+        if (KeyHosi == 1) { Hosi_In = 1; }
+        int KeyTuti = PlayerPrefs.GetInt("KEY_TUTI", 0);
+        if (KeyTuti == 1) { tuti_In = 1; }
+        int KeyTukipanel = PlayerPrefs.GetInt("KEY_TUKIPANEL", 0);
+        if (KeyTukipanel == 1) { tukipanel_In = 1; }
+        int KeyYuna = PlayerPrefs.GetInt("KEY_YUNA", 0);
+        if (KeyYuna == 1) { yuna_In = 1; }
+        int KeyHuku = PlayerPrefs.GetInt("KEY_HUKU", 0);
+        if (KeyHuku == 1) { huku_In = 1; }
+        int KeyHibi = PlayerPrefs.GetInt("KEY_HIBI", 0);
+        if (KeyHibi == 1) { hibi_In = 1; }
+        int KeyTuruhasi = PlayerPrefs.GetInt("KEY_TURUHASI", 0);
+        if (KeyTuruhasi == 1) { turuhasi_In = 1; }
 
         //フレームの初期位置取得
         item_Flame_Set = 0;
